@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Vokabelkasten;
+using VokabelnRow = VokabeltrainerPPC.Vokabelkasten.VokabelnRow;
 using System.ComponentModel;
 using VokabeltrainerPPC.Properties;
 
