@@ -12,11 +12,8 @@ namespace VokabeltrainerPPC
 
         public fErweitert()
         {
-            this.hcbOhneVokabelkasten = new CheckBox();
+            this.hcbOhneVokabelkasten = Zeile("", new CheckBox(), 232);
             this.hcbOhneVokabelkasten.Text = "Ohne Vokabelkasten lernen";
-            this.hcbOhneVokabelkasten.SetBounds(4, 152, 232, 20);
-            this.Controls.Add(this.hcbOhneVokabelkasten);
-            this.ClientSize = new System.Drawing.Size(240, 200);
             this.Text = "Erweitert";
         }
     }
