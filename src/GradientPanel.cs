@@ -16,7 +16,7 @@ namespace VokabeltrainerPPC
         private bool horizontal = true;
         private bool gradient = true;
         private string beschriftung = "";
-        private Font schriftart = new Font("Tahoma", 8F, FontStyle.Regular);
+        private Font schriftart = new Font("Tahoma", 9F, FontStyle.Regular);
         private ContentAlignment textAlignment = ContentAlignment.MiddleLeft;
 
         public GradientPanel()
