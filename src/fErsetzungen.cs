@@ -28,7 +28,7 @@ namespace VokabeltrainerPPC
 
         protected override bool Übernehmen()
         {
-            // An empty search text matches nowhere, so nothing is replaced then.
+            // String.Replace takes no empty search text, so nothing is replaced then.
             if (htbSuchen.Text != "")
             {
                 foreach (Vokabelkasten.VokabelnRow row in vokabelkasten.Vokabeln)
