@@ -122,7 +122,6 @@ namespace VokabeltrainerPPC
             // htbAntwort
             // 
             this.htbAntwort.Dock = System.Windows.Forms.DockStyle.Top;
-            this.htbAntwort.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
             this.htbAntwort.Name = "htbAntwort";
             this.htbAntwort.TabIndex = 0;
             this.htbAntwort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.htbAntwort_KeyPress);
