@@ -197,6 +197,7 @@ namespace VokabeltrainerPPC {
 				mTools.NeuerVokabelkasten(fs.htbName.Text, fs.htbSprache1.Text, fs.htbSprache2.Text);
 				Aktualisiere();
 			}
+			fs.Dispose();
 		}
 
 		private void hmiVokabelkastenLöschen_Click(object sender, EventArgs e) {

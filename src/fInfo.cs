@@ -33,6 +33,7 @@ namespace VokabeltrainerPPC
         {
             fRegister f = new fRegister(Benutzername);
             f.ShowDialog();
+            f.Dispose();
         }
 
     }

@@ -256,7 +256,9 @@ namespace VokabeltrainerPPC
         {
             // The box is passed by ref, so the entry form can replace it. The statistics are then
             // rebuilt from whatever it returns.
-            new fVokabelnEingeben(Kasten, ref VokKasten).ShowDialog();
+            fVokabelnEingeben fV = new fVokabelnEingeben(Kasten, ref VokKasten);
+            fV.ShowDialog();
+            fV.Dispose();
             Cursor.Current = Cursors.WaitCursor;
             StatistikAktualisieren(this, hspStatistik, VokKasten, true);
             Cursor.Current = Cursors.Default;
@@ -435,6 +437,7 @@ namespace VokabeltrainerPPC
                 mMan.zumAnfang();
                 fLernen fT = new fLernen(mMan, reg);
                 fT.ShowDialog();
+                fT.Dispose();
                 Cursor.Current = Cursors.WaitCursor;
                 VokKasten = mMan.VokKasten;
                 StatistikAktualisieren(this, hspStatistik, VokKasten, true);

@@ -99,6 +99,7 @@ namespace VokabeltrainerPPC
             fNeu f = new fNeu(vokabelkasten);
             f.ShowDialog();
             vokabelkasten = f.vK;
+            f.Dispose();
             Aktualisiere();
             }
         private void fVokabelnEingeben_Closing(object sender, CancelEventArgs e)
@@ -190,6 +191,7 @@ namespace VokabeltrainerPPC
                 vokabelkasten.Sprachen[0].Sprache1 = f.htbSprache1.Text;
                 vokabelkasten.Sprachen[0].Sprache2 = f.htbSprache2.Text;
                 }
+            f.Dispose();
             Aktualisiere();
             }
         private void hbLöschen_Click(object sender, EventArgs e)
