@@ -52,8 +52,8 @@ namespace VokabeltrainerPPC {
 
 
         /// <summary>
-        /// Runs on t1. isrunning stays true until every exit path clears it. The UI checks it
-        /// before aborting the thread or deleting a box.
+        /// Runs on t1. The UI sets isrunning before the start, and every exit path clears it. The
+        /// UI checks it before aborting the thread or deleting a box.
         /// </summary>
         public void AktualisiereStatistik() {
             try {
@@ -237,17 +237,20 @@ namespace VokabeltrainerPPC {
 			// With nothing selected the worker still starts, using an empty name.
 			aktuellAusgewählt = ((hlbVokabelkästen.SelectedItem is string) ? (hlbVokabelkästen.SelectedItem as string) : "");
 
-			// Only one counting thread runs at a time. DoEvents lets the UI thread process pending
-			// messages, such as the aborted thread's final Invoke.
+			// Only one counting thread runs at a time. The aborted thread is waited for, and DoEvents
+			// meanwhile lets the UI thread process its final Invoke.
 			if (isrunning == true) {
 				t1.Abort();
-				Application.DoEvents();
+				while (!t1.Join(10))
+					Application.DoEvents();
 			}
 
 			t1 = new Thread(ts);
 			// A background thread does not keep the process alive after the form closes.
 			t1.IsBackground = true;
 
+			// Set before the start, so that nothing deletes or opens the box before the worker runs.
+			isrunning = true;
 			t1.Start();
 
 			hpEinUndAusblenden.Visible = false;

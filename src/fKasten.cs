@@ -309,6 +309,7 @@ namespace VokabeltrainerPPC
             fStatistik fL = new fStatistik();
             StatistikAktualisieren(this, fL.hspStatistik, VokKasten, true);
             fL.ShowDialog();
+            fL.Dispose();
         }
         #endregion
         #region Statistik aktualisieren
@@ -321,8 +322,8 @@ namespace VokabeltrainerPPC
             Graphics g = form.CreateGraphics();
             // Disposes the old rows before clearing them, because Clear only removes them from the
             // panel.
-            foreach (Control c in pScrollablePanel.Contents.Controls)
-                c.Dispose();
+            for (int i = pScrollablePanel.Contents.Controls.Count - 1; i >= 0; i--)
+                pScrollablePanel.Contents.Controls[i].Dispose();
             pScrollablePanel.Contents.Controls.Clear();
             int höchsteKastennummer = 0;
             foreach (Vokabelkasten.VokabelnRow r in pVokKasten.Vokabeln)
@@ -426,6 +427,7 @@ namespace VokabeltrainerPPC
             // The scroll height is the sum of every added row, so it has to be kept in step with
             // any row that is added or removed.
             pScrollablePanel.SetScrollHeight(scrollHeight);
+            g.Dispose();
         }
         #endregion
         #region hmiAbfragen_Click
@@ -453,7 +455,7 @@ namespace VokabeltrainerPPC
         private void hbLernen_Click(object sender, EventArgs e)
         {
             // The learn button only opens the menu offering quiz or multiple choice.
-            contextMenu1.Show(hbLernen,hbLernen.Location);             
+            contextMenu1.Show(hbLernen.Parent,hbLernen.Location);             
         }
         #endregion
         #region Größenänderung
@@ -492,6 +494,7 @@ namespace VokabeltrainerPPC
                     // else branch and resets the filter.
                     hcbOhneVokabelkasten.Checked = false;
                 }
+                fE.Dispose();
             }
             else
             {

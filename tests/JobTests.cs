@@ -107,13 +107,17 @@ namespace VokabeltrainerPPC.Tests
         public void Löschen_WartetAufZählungDannEntferntKastenNachJa()
         {
             Neu("Haus=house");
-            using (Bedienung b = new Bedienung(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
+            using (Bedienung b = new Bedienung(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes))
             {
                 Form1 f = Starten();
                 f.isrunning = true;
                 Klick(f, "hmiVokabelkastenLöschen");
                 Assert.Equal(Resources.WartenAufAbschluss, b.Meldungen.Last());
                 f.isrunning = false;
+                Liste(f).SelectedItem = Name;
+                Ereignis(f, "hlbVokabelkästen_SelectedIndexChanged", EventArgs.Empty);
+                Klick(f, "hmiVokabelkastenLöschen");
+                Assert.Equal(2, b.Meldungen.Count(m => m == Resources.WartenAufAbschluss));
                 Auswählen(f);
                 Klick(f, "hmiVokabelkastenLöschen");
                 Assert.Equal(Resources.VokabelkastenLöschen, b.Meldungen.Last());
@@ -307,6 +311,7 @@ namespace VokabeltrainerPPC.Tests
             vk.Vokabeln[2].zuletztgekonnt = DateTime.Now.AddDays(-1);
             mTools.SchreibeVokabelkasten(vk, Name);
             fKasten k = KastenFenster(vk);
+            Control[] alteZeilen = Feld<CustomControls.ScrollablePanel>(k, "hspStatistik").Contents.Controls.Cast<Control>().ToArray();
             string gefragt = "";
             using (Bedienung b = new Bedienung().Bei<fLernen>(l =>
             {
@@ -333,6 +338,7 @@ namespace VokabeltrainerPPC.Tests
             Assert.Equal(DateTime.Today, gelesen.Vokabeln[1].zuletztgekonnt.Date);
             Assert.Equal(2, gelesen.Statistik[0].gelernt);
             Assert.Equal(1, gelesen.Statistik[0].richtig);
+            Assert.True(alteZeilen.All(c => c.IsDisposed));
             Assert.Equal(string.Format(Resources.GesamtStatistik, 1, 2, 50f.ToString("F2")),
                 ((GradientPanel)Feld<CustomControls.ScrollablePanel>(k, "hspStatistik").Contents.Controls[0]).Beschriftung);
             k.Close();
