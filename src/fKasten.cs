@@ -130,7 +130,7 @@ namespace VokabeltrainerPPC
             // hmiStatistik
             // 
             resources.ApplyResources(this.hmiStatistik, "hmiStatistik");
-            this.hmiStatistik.Click += new System.EventHandler(this.menuItem2_Click);
+            this.hmiStatistik.Click += new System.EventHandler(this.hmiStatistik_Click);
             // 
             // panel1
             // 
@@ -304,7 +304,7 @@ namespace VokabeltrainerPPC
         }
         #endregion
         #region StatistikMenü_Click
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void hmiStatistik_Click(object sender, EventArgs e)
         {
             fStatistik fL = new fStatistik();
             StatistikAktualisieren(this, fL.hspStatistik, VokKasten, true);

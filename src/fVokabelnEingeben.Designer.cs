@@ -117,7 +117,7 @@ namespace VokabeltrainerPPC
             // hmiBeenden
             // 
             resources.ApplyResources(this.hmiBeenden, "hmiBeenden");
-            this.hmiBeenden.Click += new System.EventHandler(this.menuItem3_Click);
+            this.hmiBeenden.Click += new System.EventHandler(this.hmiBeenden_Click);
             // 
             // hmiCancel
             // 
@@ -166,7 +166,7 @@ namespace VokabeltrainerPPC
             // menuItem3
             // 
             resources.ApplyResources(this.menuItem3, "menuItem3");
-            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click_1);
+            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
             // 
             // panel1
             // 

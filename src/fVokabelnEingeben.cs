@@ -164,7 +164,7 @@ namespace VokabeltrainerPPC
                 hbOK.Enabled = htbSprache1.Enabled = htbSprache2.Enabled = htbLektion.Enabled = hbLöschen.Enabled = false;
                 }
             }
-        private void menuItem3_Click(object sender, EventArgs e)
+        private void hmiBeenden_Click(object sender, EventArgs e)
             {
             Cancel = false;
             Close();
@@ -208,7 +208,7 @@ namespace VokabeltrainerPPC
             // Runs even when the deletion is declined.
             Aktualisiere();
             }
-        private void menuItem3_Click_1(object sender, EventArgs e)
+        private void menuItem3_Click(object sender, EventArgs e)
             {
             hbLöschen_Click(sender, e);
             }
