@@ -6,45 +6,45 @@ using System.Windows.Forms;
 namespace VokabeltrainerPPC
 {
   /// <summary>
-  /// A bar of two panels docked left. panel2 sits inside Front, so the second value shows only as
-  /// far as Front reaches.
+  /// A bar of two panels docked left. hpFore2 sits inside hpFore, so the second value shows only
+  /// as far as hpFore reaches.
   /// </summary>
   public class cProzentanzeige : System.Windows.Forms.Panel
 	{
         private System.ComponentModel.IContainer components;
 
-	    private System.Windows.Forms.Panel Front;
+	    private System.Windows.Forms.Panel hpFore;
         private int iValue = 50;
 		private int iMaxValue = 100;
         private int iValue2 = 0;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel hpFore2;
 
 		private void InitializeComponent()
 		{
-            this.Front = new System.Windows.Forms.Panel();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.Front.SuspendLayout();
+            this.hpFore = new System.Windows.Forms.Panel();
+            this.hpFore2 = new System.Windows.Forms.Panel();
+            this.hpFore.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Front
+            // hpFore
             // 
-            this.Front.Controls.Add(this.panel2);
-            this.Front.Dock = System.Windows.Forms.DockStyle.Left;
-            this.Front.Location = new System.Drawing.Point(0, 0);
-            this.Front.Name = "hpFore";
-            this.Front.Size = new System.Drawing.Size(50, 100);
+            this.hpFore.Controls.Add(this.hpFore2);
+            this.hpFore.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hpFore.Location = new System.Drawing.Point(0, 0);
+            this.hpFore.Name = "hpFore";
+            this.hpFore.Size = new System.Drawing.Size(50, 100);
             // 
-            // panel2
+            // hpFore2
             // 
-            this.panel2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panel2.Location = new System.Drawing.Point(0, 0);
-            this.panel2.Name = "hpFore2";
-            this.panel2.Size = new System.Drawing.Size(50, 100);
+            this.hpFore2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.hpFore2.Location = new System.Drawing.Point(0, 0);
+            this.hpFore2.Name = "hpFore2";
+            this.hpFore2.Size = new System.Drawing.Size(50, 100);
             // 
             // cProzentanzeige
             // 
-            this.Controls.Add(this.Front);
-            this.Front.ResumeLayout(false);
+            this.Controls.Add(this.hpFore);
+            this.hpFore.ResumeLayout(false);
             this.ResumeLayout(false);
 
 		}
@@ -68,13 +68,13 @@ namespace VokabeltrainerPPC
 		}
 
 		/// <summary>
-		/// Width is Width / MaxValue * Value. At 200 pixels, MaxValue 100 and Value 30, Front gets
+		/// Width is Width / MaxValue * Value. At 200 pixels, MaxValue 100 and Value 30, hpFore gets
 		/// 60 pixels.
 		/// </summary>
 		protected override void OnResize(System.EventArgs e)
 		{
-			Front.Width = (int)((float)this.Width  / (float)iMaxValue * Value );
-            panel2.Width = (int)((float)this.Width / (float)iMaxValue * Value2);
+			hpFore.Width = (int)((float)this.Width  / iMaxValue * Value );
+            hpFore2.Width = (int)((float)this.Width / iMaxValue * Value2);
 			base.OnResize(e);
 		}
 
@@ -84,19 +84,19 @@ namespace VokabeltrainerPPC
 		/// </summary>
 		protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
 		{
-			Front.Width = (int)((float)this.Width / (float)iMaxValue * Value );
-            panel2.Width = (int)((float)this.Width / (float)iMaxValue * Value2);
+			hpFore.Width = (int)((float)this.Width / iMaxValue * Value );
+            hpFore2.Width = (int)((float)this.Width / iMaxValue * Value2);
 			base.OnPaint(e);
 		}
 
 		public Color Vordergrundfarbe
 		{
-            get { return Front.BackColor; }
+            get { return hpFore.BackColor; }
 			set
 			{
-                if (Front.BackColor != value)
+                if (hpFore.BackColor != value)
 				{
-                    Front.BackColor = value;
+                    hpFore.BackColor = value;
 					this.Invalidate();
 				}
 			}
@@ -104,12 +104,12 @@ namespace VokabeltrainerPPC
 
         public Color Vordergrundfarbe2
         {
-            get { return panel2.BackColor; }
+            get { return hpFore2.BackColor; }
             set
             {
-                if (panel2.BackColor != value)
+                if (hpFore2.BackColor != value)
                 {
-                    panel2.BackColor = value;
+                    hpFore2.BackColor = value;
                     this.Invalidate();
                 }
             }
@@ -123,7 +123,7 @@ namespace VokabeltrainerPPC
 				if (value != iValue)
 				{
 					iValue = value;
-				    Front.Width = (int)((float)this.Width / (float)iMaxValue * value);
+				    hpFore.Width = (int)((float)this.Width / iMaxValue * value);
 					this.Invalidate();
 				}
 			}
@@ -137,7 +137,7 @@ namespace VokabeltrainerPPC
                 if (value != iValue2)
                 {
                     iValue2 = value;
-                    panel2.Width = (int)((float)this.Width / (float)iMaxValue * value);
+                    hpFore2.Width = (int)((float)this.Width / iMaxValue * value);
                     this.Invalidate();
                 }
             }
