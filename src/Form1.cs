@@ -24,9 +24,8 @@ namespace VokabeltrainerPPC {
         /// </summary>
         private void SetzeText(object sender, EventArgs e) {
             if (ff1.hlStatistik.InvokeRequired == true) {
-                EventHandler Aktu = new EventHandler(SetzeText);
                 try {
-                    ff1.hlStatistik.Invoke(Aktu);
+                    ff1.hlStatistik.Invoke(new EventHandler(SetzeText));
                 }
                 catch { }
                 return;
@@ -284,12 +283,12 @@ namespace VokabeltrainerPPC {
 		private void Form1_Resize(object sender, EventArgs e) {
 			// In portrait the panel docks at the bottom with about 26% of the working height, for
 			// example 320 px gives 83. In landscape it docks right with half the width.
-			if (((float)this.Height / (float)this.Width) >= 1f) {
+			if (((float)this.Height / this.Width) >= 1f) {
 				hspStatistik.Dock = DockStyle.Bottom;
-				hspStatistik.Height = (int)((float)Screen.PrimaryScreen.WorkingArea.Height * 0.26119402f);
+				hspStatistik.Height = (int)(Screen.PrimaryScreen.WorkingArea.Height * 0.26119402f);
 			} else {
 				hspStatistik.Dock = DockStyle.Right;
-				hspStatistik.Width = (int)((float)Screen.PrimaryScreen.WorkingArea.Width / 2);
+				hspStatistik.Width = Screen.PrimaryScreen.WorkingArea.Width / 2;
 
 			}
 		}

@@ -369,10 +369,9 @@ namespace VokabeltrainerPPC
             gR.Dock = DockStyle.Top;
             // Each row is one text line high, measured with the panel font.
             gR.Height = (int)g.MeasureString("(", gR.Schriftart).Height;
-            float prozrichtige = 0f;
             // Success rate is richtig / gelernt * 100 from the first statistics row, or 0 when
             // there is no row or richtig is 0. For example, 30 right of 40 learned shows "75.00".
-            prozrichtige = (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].richtig : 0) != 0 ? (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].richtig : 0) / (float)(pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].gelernt : 0f) * 100f : 0f;
+            float prozrichtige = (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].richtig : 0) != 0 ? (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].richtig : 0) / (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].gelernt : 0f) * 100f : 0f;
             gR.Beschriftung = string.Format(Resources.GesamtStatistik, (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].richtig.ToString() : "0"), (pVokKasten.Statistik.Count > 0 ? pVokKasten.Statistik[0].gelernt.ToString() : "0"), prozrichtige.ToString("F2"));     
             gR.EndColor = SystemColors.ActiveCaption;
             gR.StartColor = SystemColors.Control;
@@ -410,11 +409,11 @@ namespace VokabeltrainerPPC
                 // its bar. Value2 marks the part of that compartment due today.
                 cp.MaxValue = gesmax;
                 cp.Width = (pScrollablePanel.Contents.Width);
-                cp.Value = System.Convert.ToInt32(KastenanzList[höchsteKastennummerzähler]);
+                cp.Value = KastenanzList[höchsteKastennummerzähler];
                 cp.BackColor = pScrollablePanel.BackColor;
                 cp.Vordergrundfarbe = SystemColors.ActiveCaption;
                 cp.Vordergrundfarbe2 = SystemColors.InactiveCaption;
-                cp.Value2 = System.Convert.ToInt32(KastenheuteList[höchsteKastennummerzähler]);
+                cp.Value2 = KastenheuteList[höchsteKastennummerzähler];
                 scrollHeight += cp.Height;
                 pScrollablePanel.Contents.Controls.Add(cp);
                 Label lkstFasch = new Label();
