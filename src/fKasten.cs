@@ -416,12 +416,12 @@ namespace VokabeltrainerPPC
                 cp.Value2 = KastenheuteList[höchsteKastennummerzähler];
                 scrollHeight += cp.Height;
                 pScrollablePanel.Contents.Controls.Add(cp);
-                Label lkstFasch = new Label();
-                lkstFasch.Dock = DockStyle.Top;
-                lkstFasch.Text = string.Format(Resources.Kasten,(höchsteKastennummerzähler + 1).ToString()) + ":\t" + KastenanzList[höchsteKastennummerzähler] + " (" + KastenheuteList[höchsteKastennummerzähler] + ")";
-                lkstFasch.Height = (int)g.MeasureString("(", gR.Schriftart).Height;
-                scrollHeight += lkstFasch.Height;
-                pScrollablePanel.Contents.Controls.Add(lkstFasch);
+                Label hlKasten = new Label();
+                hlKasten.Dock = DockStyle.Top;
+                hlKasten.Text = string.Format(Resources.Kasten,(höchsteKastennummerzähler + 1).ToString()) + ":\t" + KastenanzList[höchsteKastennummerzähler] + " (" + KastenheuteList[höchsteKastennummerzähler] + ")";
+                hlKasten.Height = (int)g.MeasureString("(", gR.Schriftart).Height;
+                scrollHeight += hlKasten.Height;
+                pScrollablePanel.Contents.Controls.Add(hlKasten);
             }
             // The scroll height is the sum of every added row, so it has to be kept in step with
             // any row that is added or removed.

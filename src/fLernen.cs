@@ -278,7 +278,7 @@ namespace VokabeltrainerPPC
         private void htbAntwort_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter checks instead of being typed.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 e.Handled = true;
                 Prüfen();

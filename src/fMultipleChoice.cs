@@ -83,7 +83,7 @@ namespace VokabeltrainerPPC
             {
                 // Remembers whether hb1 had focus at the start, so that after wrapping to hb6 the
                 // later hb6 check does not move focus on to hb5 in the same key press.
-                bool b1b = hb1.Focused;
+                bool hb1HatteFokus = hb1.Focused;
                 if (hb1.Focused)
                 {
                     hb6.Focus();
@@ -104,7 +104,7 @@ namespace VokabeltrainerPPC
                 {
                     hb4.Focus();
                 }
-                if (hb6.Focused && !b1b)
+                if (hb6.Focused && !hb1HatteFokus)
                 {
                     hb5.Focus();
                 }
@@ -113,8 +113,8 @@ namespace VokabeltrainerPPC
             if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Right)
             {
                 // The checks run from hb6 down to hb2 so a button that just got focus is not moved
-                // again. b1b stops hb2, reached from hb1, from moving on to hb3.
-                bool b1b = hb1.Focused;
+                // again. hb1HatteFokus stops hb2, reached from hb1, from moving on to hb3.
+                bool hb1HatteFokus = hb1.Focused;
                 if (hb1.Focused)
                 {
                     hb2.Focus();
@@ -135,7 +135,7 @@ namespace VokabeltrainerPPC
                 {
                     hb4.Focus();
                 }
-                if (hb2.Focused && !b1b)
+                if (hb2.Focused && !hb1HatteFokus)
                 {
                     hb3.Focus();
                 }

@@ -44,10 +44,10 @@ namespace VokabeltrainerPPC
             {
             // The selection is restored by position, not by row: after a filter change or a
             // delete, the same index may show a different pair.
-            int txtPos=-1 ;
+            int auswahlPos=-1 ;
             if (hlvVokabeln.SelectedIndices.Count==1)
                 {
-                txtPos=hlvVokabeln.SelectedIndices[0];
+                auswahlPos=hlvVokabeln.SelectedIndices[0];
                 }
             hchSprache1.Text=hlSprache1.Text = vokabelkasten.Sprachen[0].Sprache1;
             hchSprache2.Text = hlSprache2.Text = vokabelkasten.Sprachen[0].Sprache2;
@@ -77,9 +77,9 @@ namespace VokabeltrainerPPC
 
             // Restored only if the list still has that many items; otherwise nothing stays
             // selected.
-            if (hlvVokabeln.Items.Count>txtPos && txtPos>-1)
+            if (hlvVokabeln.Items.Count>auswahlPos && auswahlPos>-1)
                 {
-                hlvVokabeln.Items[txtPos].Selected = true;
+                hlvVokabeln.Items[auswahlPos].Selected = true;
                 }
             hlvVokabeln.EndUpdate();
             }
@@ -308,7 +308,7 @@ namespace VokabeltrainerPPC
             {
             // Enter moves on instead of being typed. Enter in the second word or in the lesson
             // field adds the pair.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
                 {
                 e.Handled = true;
                 htbSprache2.Focus();
@@ -316,7 +316,7 @@ namespace VokabeltrainerPPC
             }
         private void htbSprache2_KeyPress(object sender, KeyPressEventArgs e)
             {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
                 {
                 e.Handled = true;
                 menuItem1_Click(sender,e );
